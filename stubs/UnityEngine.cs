@@ -39,7 +39,7 @@ public class Component {
 	public Transform transform => this as Transform ?? (own_transform ??= new());
 
 	public void SendMessage(string methodName, object value = null) {
-		GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic)
+		GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
 				?.Invoke(this, value == null ? null : new[] { value });
 	}
 }
